@@ -32,6 +32,7 @@ namespace MonoEmu {
             this.setDefaultDirectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeGameDirectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addEmulatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.emulatorPathsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.removeDirectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gameDirectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -116,6 +117,7 @@ namespace MonoEmu {
             this.setDefaultDirectoryToolStripMenuItem,
             this.changeGameDirectoryToolStripMenuItem,
             this.addEmulatorToolStripMenuItem,
+            this.emulatorPathsToolStripMenuItem,
             this.toolStripSeparator2,
             this.removeDirectoryToolStripMenuItem,
             this.toolStripSeparator1,
@@ -151,6 +153,14 @@ namespace MonoEmu {
             this.addEmulatorToolStripMenuItem.Size = new System.Drawing.Size(231, 26);
             this.addEmulatorToolStripMenuItem.Text = "Add Emulator";
             this.addEmulatorToolStripMenuItem.Click += new System.EventHandler(this.openEmulatorDirectory);
+            // 
+            // emulatorPathsToolStripMenuItem
+            // 
+            this.emulatorPathsToolStripMenuItem.Font = new System.Drawing.Font("Trebuchet MS", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.emulatorPathsToolStripMenuItem.Name = "emulatorPathsToolStripMenuItem";
+            this.emulatorPathsToolStripMenuItem.Size = new System.Drawing.Size(231, 26);
+            this.emulatorPathsToolStripMenuItem.Text = "Emulator Paths";
+            this.emulatorPathsToolStripMenuItem.Click += new System.EventHandler(this.openEmulatorPathSelector);
             // 
             // toolStripSeparator2
             // 
@@ -470,6 +480,7 @@ namespace MonoEmu {
         private System.Windows.Forms.ToolStripMenuItem setDefaultDirectoryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeGameDirectoryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addEmulatorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem emulatorPathsToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem removeDirectoryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem gameDirectoryToolStripMenuItem;

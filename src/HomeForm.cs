@@ -391,9 +391,9 @@ namespace MonoEmu {
             Debug.WriteLine(loc);
             Debug.WriteLine(dir);
 
-            string[] x = loc.Split(new string[] { dir + "\\" }, StringSplitOptions.None);
+            string[] x = loc.Split(new string[] { dir + Path.DirectorySeparatorChar }, StringSplitOptions.None);
 
-            string[] y = x[1].Split(new string[] { "\\" }, StringSplitOptions.None);
+            string[] y = x[1].Split(new string[] { Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
 
             return y[0];
         }
@@ -584,7 +584,7 @@ namespace MonoEmu {
                                     gameImagePictureBox.BackgroundImage = gameImage;
                                     gameImagePictureBox.BackgroundImageLayout = ImageLayout.Stretch;
                                 }
-                                else {
+                                else if (gN.gameImage.BackgroundImage == null) {
                                     Image gameImage = Image.FromFile("LocalResources/noGameImg.png");
                                     PictureBox gameImagePictureBox = gN.gameImage;
                                     gameImagePictureBox.BackgroundImage = gameImage;
@@ -962,7 +962,7 @@ namespace MonoEmu {
                     path = splitChar[0];
                     string emulatorPath = splitChar[1];
 
-                    if (path == z.gameFileDirectory || path.Contains(z.gameFileDirectory)) {
+                    if (path == z.gameFileDirectory || path.Contains(z.gameFileDirectory) || z.gameFileDirectory.Contains(path)) {
 
                         ProcessStartInfo procStartInfo = new ProcessStartInfo {
                             UseShellExecute = false,
@@ -972,14 +972,14 @@ namespace MonoEmu {
                         if (z.typeOfGame == 1) { // loads in cemu
                             Debug.WriteLine("is cemu");
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
-                            procStartInfo.Arguments = "-g \"" + z.gameFileDirectory + "\\" + z.gameFileName + "\"";
+                            procStartInfo.Arguments = "-g \"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
                         }
                         else if (z.typeOfGame == 2) { // loads in psx
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
-                            procStartInfo.Arguments = "\"" + z.gameFileDirectory + "\\" + z.gameFileName + "\"";
+                            procStartInfo.Arguments = "\"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
                         }
                         else {
-                            procStartInfo.Arguments = "\"" + z.gameFileDirectory + "\\" + z.gameFileName + "\"";
+                            procStartInfo.Arguments = "\"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
                         }
 
                         try {
@@ -1013,6 +1013,10 @@ namespace MonoEmu {
 
             selectEmulatorToLinkDialogue(this);
             Debug.WriteLine("missing link");
+        }
+
+        private void openEmulatorPathSelector(object sender, EventArgs e) {
+            new EmulatorPathSelector().Show();
         }
 
         private void DisplayHelp(object sender, EventArgs e) {
@@ -1218,7 +1222,7 @@ namespace MonoEmu {
 
                 if (result == DialogResult.OK) {
 
-                    string pathLine2 = z.gameFileDirectory + "\\" + z.gameFileName + "|" + openDialog.FileName;
+                    string pathLine2 = Path.Combine(z.gameFileDirectory, z.gameFileName) + "|" + openDialog.FileName;
                     writeToSettingsFile(pathLine2, "ViewOptions", "GameImages");
                     checkForGameImages();
                 }
@@ -1277,7 +1281,7 @@ namespace MonoEmu {
         }
 
         private void HomeForm_Resize(object sender, EventArgs e) {
-            if (!isSorting) { resetGameImages(); }
+            if (!isSorting && Visible) { resetGameImages(); }
         }
 
         private void ResizeIcons(object sender, EventArgs e) {

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace MonoEmu {
+    // one game in the list: the panel HomeForm builds for each game file it finds
+    public class gamePanel : Panel {
+
+        public int typeOfGame = 0;
+        public string gameFileName = string.Empty;
+        public string gameNameExtensionless = string.Empty;
+        public string gameFileDirectory = string.Empty;
+        public string ps3Loc = string.Empty;
+        public string linkedEmulator = string.Empty;
+
+        public PictureBox gameImage;
+        public Label displayText;
+        public PictureBox emulatorIcon;
+    }
+}
