@@ -11,15 +11,15 @@ namespace MonoEmu.Tests {
 
         static Color highlight = Color.FromArgb(70, 129, 137);
 
-        string emulator, games;
+        string emulator, gamesFolder;
 
         HomeForm startWithLinkedGames(params string[] gameFiles) {
             emulator = makeEmulator("emulators/cemu/emulator");
-            games = Path.Combine(folder, "games");
+            gamesFolder = Path.Combine(folder, "games");
             foreach (string gameFile in gameFiles) {
                 makeFile(Path.Combine("games", gameFile));
             }
-            writeSettings(gamePaths: new[] { games }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { games + "|" + emulator });
+            writeSettings(gamePaths: new[] { gamesFolder }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { gamesFolder + "|" + emulator });
             return new HomeForm();
         }
 
@@ -49,7 +49,7 @@ namespace MonoEmu.Tests {
 
             string[] started = bootAndLog(() => raise(game(form, "Zelda.nes"), "OnDoubleClick", EventArgs.Empty));
 
-            Assert.Equal(new[] { folder, Path.Combine(games, "Zelda.nes") }, started);
+            Assert.Equal(new[] { folder, Path.Combine(gamesFolder, "Zelda.nes") }, started);
             Assert.Equal("Booting : Zelda.nes", lastStatusLine(form).Text);
             Assert.Equal(Color.Green, lastStatusLine(form).ForeColor);
         }
@@ -59,9 +59,9 @@ namespace MonoEmu.Tests {
             HomeForm form = startWithLinkedGames("Zelda BotW/code/U-King.rpx", "Crash/Crash.bin");
             string emulatorFolder = Path.GetDirectoryName(emulator);
 
-            Assert.Equal(new[] { emulatorFolder, "-g", Path.Combine(games, "Zelda BotW/code/U-King.rpx") },
+            Assert.Equal(new[] { emulatorFolder, "-g", Path.Combine(gamesFolder, "Zelda BotW/code/U-King.rpx") },
                          bootAndLog(() => raise(game(form, "U-King.rpx"), "OnDoubleClick", EventArgs.Empty)));
-            Assert.Equal(new[] { emulatorFolder, Path.Combine(games, "Crash/Crash.bin") },
+            Assert.Equal(new[] { emulatorFolder, Path.Combine(gamesFolder, "Crash/Crash.bin") },
                          bootAndLog(() => raise(game(form, "Crash.bin"), "OnDoubleClick", EventArgs.Empty)));
         }
 
@@ -70,8 +70,8 @@ namespace MonoEmu.Tests {
             HomeForm form = startWithLinkedGames("Zelda.nes", "Mario.nes");
             raise(game(form, "Mario.nes"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
-            Assert.Equal(Path.Combine(games, "Mario.nes"), bootAndLog(() => raise(form, "OnKeyDown", new KeyEventArgs(Keys.Enter)))[1]);
-            Assert.Equal(Path.Combine(games, "Zelda.nes"), bootAndLog(() => menuButton(rightClick(form, game(form, "Zelda.nes")), "Boot").PerformClick())[1]);
+            Assert.Equal(Path.Combine(gamesFolder, "Mario.nes"), bootAndLog(() => raise(form, "OnKeyDown", new KeyEventArgs(Keys.Enter)))[1]);
+            Assert.Equal(Path.Combine(gamesFolder, "Zelda.nes"), bootAndLog(() => menuButton(rightClick(form, game(form, "Zelda.nes")), "Boot").PerformClick())[1]);
         }
 
         [Fact]
@@ -104,10 +104,10 @@ namespace MonoEmu.Tests {
         }
 
         [Fact]
-        public void RightClickMenuOffersBootOrLinkAndAnIcon() {
+        public void RightClickMenuOffersBootWhenLinkedAndLinkEmulatorWhenNot() {
             makeFile("unlinked/Metroid.gba");
             HomeForm form = startWithLinkedGames("Zelda.nes");
-            writeSettings(gamePaths: new[] { games, Path.Combine(folder, "unlinked") }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { games + "|" + emulator });
+            writeSettings(gamePaths: new[] { gamesFolder, Path.Combine(folder, "unlinked") }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { gamesFolder + "|" + emulator });
             form.resetGameImages();
 
             Assert.Equal("Boot", rightClick(form, game(form, "Zelda.nes")).Controls[0].Text);
@@ -126,7 +126,7 @@ namespace MonoEmu.Tests {
             answerNextDialog(image);
             ((Button)rightClick(form, game(form, "Zelda.nes")).Controls[1]).PerformClick();
 
-            string entry = Path.Combine(games, "Zelda.nes") + "|" + image;
+            string entry = Path.Combine(gamesFolder, "Zelda.nes") + "|" + image;
             Assert.Equal(new[] { entry }, section("GameImages"));
             Assert.Equal(entry, game(form, "Zelda.nes").gameImage.Tag);
             Assert.Equal(new Size(3, 3), game(form, "Zelda.nes").gameImage.BackgroundImage.Size);
@@ -142,7 +142,7 @@ namespace MonoEmu.Tests {
 
                 menuButton(rightClick(form, game(form, "Zelda.nes")), "View Game Location").PerformClick();
 
-                Assert.Equal(games, startedWith(explorer)[1]);
+                Assert.Equal(gamesFolder, startedWith(explorer)[1]);
             }
             finally {
                 Environment.SetEnvironmentVariable("PATH", path);
@@ -159,12 +159,12 @@ namespace MonoEmu.Tests {
             saveImage(Path.Combine(folder, "LocalResources", "needsLink.png"), 9);
             makeFile("unlinked/Kirby.gba");
             emulator = makeEmulator("emulator");
-            games = Path.Combine(folder, "games");
+            gamesFolder = Path.Combine(folder, "games");
             foreach (string gameFile in new[] { "Zelda.nes", "Mario.nes", "Metroid.nes", "Pong.nes" }) {
                 makeFile(Path.Combine("games", gameFile));
             }
-            writeSettings(gamePaths: new[] { games, Path.Combine(folder, "unlinked") }, linkedDirectories: new[] { games + "|" + emulator },
-                          gameImages: new[] { Path.Combine(games, "Metroid.nes") + "|" + Path.Combine(folder, "art", "metroid.png") });
+            writeSettings(gamePaths: new[] { gamesFolder, Path.Combine(folder, "unlinked") }, linkedDirectories: new[] { gamesFolder + "|" + emulator },
+                          gameImages: new[] { Path.Combine(gamesFolder, "Metroid.nes") + "|" + Path.Combine(folder, "art", "metroid.png") });
 
             var form = new HomeForm();
 

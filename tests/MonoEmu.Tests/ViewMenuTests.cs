@@ -8,12 +8,12 @@ using Xunit;
 namespace MonoEmu.Tests {
     public class ViewMenuTests : MonoEmuTest {
 
-        string games;
+        string gamesFolder;
 
         HomeForm startWithGames() {
-            games = Path.GetDirectoryName(makeFile("games/Zelda.nes"));
+            gamesFolder = Path.GetDirectoryName(makeFile("games/Zelda.nes"));
             makeFile("games/The Legend of Zelda - A Link to the Past and Four Swords.gba");
-            writeSettings(gamePaths: new[] { games });
+            writeSettings(gamePaths: new[] { gamesFolder });
             return new HomeForm();
         }
 
@@ -51,11 +51,11 @@ namespace MonoEmu.Tests {
         public void DisplayGamesHidesAndShowsADirectory() {
             HomeForm form = startWithGames();
             ToolStripItem directoryItem = field<ToolStripMenuItem>(form, "displayGamesToolStripMenuItem").DropDownItems[0];
-            Assert.Equal(games, directoryItem.Text);
+            Assert.Equal(gamesFolder, directoryItem.Text);
 
             directoryItem.PerformClick();
             Assert.Empty(games(form));
-            Assert.Equal(new[] { games }, section("HiddenGames"));
+            Assert.Equal(new[] { gamesFolder }, section("HiddenGames"));
 
             directoryItem.PerformClick();
             Assert.Equal(2, games(form).Length);
