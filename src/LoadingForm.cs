@@ -11,7 +11,7 @@ namespace MonoEmu {
         // HomeForm loads on the UI thread, so each change is painted at once
         public void changeLoadingText(string text) {
             loadingText.Text = text;
-            Refresh();
+            loadingText.Refresh();
         }
 
         public void incrementProgressBar(int amount) {
