@@ -13,13 +13,16 @@ namespace MonoEmu.Tests {
 
         string emulator, gamesFolder;
 
-        HomeForm startWithLinkedGames(params string[] gameFiles) {
+        // games/ linked to an emulator; an unlinked/ folder the test made is listed too
+        HomeForm startWithLinkedGames(string[] gameFiles, string[] gameImages = null) {
             emulator = makeEmulator("emulators/cemu/emulator");
             gamesFolder = Path.Combine(folder, "games");
             foreach (string gameFile in gameFiles) {
                 makeFile(Path.Combine("games", gameFile));
             }
-            writeSettings(gamePaths: new[] { gamesFolder }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { gamesFolder + "|" + emulator });
+            string unlinked = Path.Combine(folder, "unlinked");
+            writeSettings(gamePaths: Directory.Exists(unlinked) ? new[] { gamesFolder, unlinked } : new[] { gamesFolder }, emulatorPaths: new[] { emulator },
+                          linkedDirectories: new[] { gamesFolder + "|" + emulator }, gameImages: gameImages);
             return new HomeForm();
         }
 
@@ -45,7 +48,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void DoubleClickBootsTheLinkedEmulatorWithTheGamePath() {
-            HomeForm form = startWithLinkedGames("Zelda.nes");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes" });
 
             string[] started = bootAndLog(() => raise(game(form, "Zelda.nes"), "OnDoubleClick", EventArgs.Empty));
 
@@ -56,7 +59,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void WiiUAndPS1GamesBootInTheEmulatorsFolder() {
-            HomeForm form = startWithLinkedGames("Zelda BotW/code/U-King.rpx", "Crash/Crash.bin");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda BotW/code/U-King.rpx", "Crash/Crash.bin" });
             string emulatorFolder = Path.GetDirectoryName(emulator);
 
             Assert.Equal(new[] { emulatorFolder, "-g", Path.Combine(gamesFolder, "Zelda BotW/code/U-King.rpx") },
@@ -67,7 +70,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void EnterAndRightClickBootBootTheSelectedGame() {
-            HomeForm form = startWithLinkedGames("Zelda.nes", "Mario.nes");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes", "Mario.nes" });
             raise(game(form, "Mario.nes"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
             Assert.Equal(Path.Combine(gamesFolder, "Mario.nes"), bootAndLog(() => raise(form, "OnKeyDown", new KeyEventArgs(Keys.Enter)))[1]);
@@ -76,7 +79,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void BootThatCannotStartReportsFailure() {
-            HomeForm form = startWithLinkedGames("Zelda.nes");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes" });
             File.Delete(emulator);
             makeFile("emulators/cemu/emulator");
 
@@ -88,7 +91,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void ClickSelectsAGameAndHoverHighlightsIt() {
-            HomeForm form = startWithLinkedGames("Zelda.nes", "Mario.nes", "Metroid.nes");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes", "Mario.nes", "Metroid.nes" });
             gamePanel zelda = game(form, "Zelda.nes"), mario = game(form, "Mario.nes"), metroid = game(form, "Metroid.nes");
             Color zeldaColor = zelda.BackColor, metroidColor = metroid.BackColor;
 
@@ -106,9 +109,7 @@ namespace MonoEmu.Tests {
         [Fact]
         public void RightClickMenuOffersBootWhenLinkedAndLinkEmulatorWhenNot() {
             makeFile("unlinked/Metroid.gba");
-            HomeForm form = startWithLinkedGames("Zelda.nes");
-            writeSettings(gamePaths: new[] { gamesFolder, Path.Combine(folder, "unlinked") }, emulatorPaths: new[] { emulator }, linkedDirectories: new[] { gamesFolder + "|" + emulator });
-            form.resetGameImages();
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes" });
 
             Assert.Equal("Boot", rightClick(form, game(form, "Zelda.nes")).Controls[0].Text);
             menuButton(rightClick(form, game(form, "Metroid.gba")), "Link Emulator").PerformClick();
@@ -119,7 +120,7 @@ namespace MonoEmu.Tests {
 
         [Fact]
         public void AddGameIconShowsTheChosenImage() {
-            HomeForm form = startWithLinkedGames("Zelda.nes");
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes" });
             string image = Path.Combine(folder, "art", "zelda.png");
             saveImage(image, 3);
 
@@ -138,7 +139,7 @@ namespace MonoEmu.Tests {
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(explorer) + ":" + path);
             try {
-                HomeForm form = startWithLinkedGames("Zelda.nes");
+                HomeForm form = startWithLinkedGames(new[] { "Zelda.nes" });
 
                 menuButton(rightClick(form, game(form, "Zelda.nes")), "View Game Location").PerformClick();
 
@@ -158,15 +159,9 @@ namespace MonoEmu.Tests {
             saveImage(Path.Combine(folder, "LocalResources", "noGameImg.png"), 8);
             saveImage(Path.Combine(folder, "LocalResources", "needsLink.png"), 9);
             makeFile("unlinked/Kirby.gba");
-            emulator = makeEmulator("emulator");
-            gamesFolder = Path.Combine(folder, "games");
-            foreach (string gameFile in new[] { "Zelda.nes", "Mario.nes", "Metroid.nes", "Pong.nes" }) {
-                makeFile(Path.Combine("games", gameFile));
-            }
-            writeSettings(gamePaths: new[] { gamesFolder, Path.Combine(folder, "unlinked") }, linkedDirectories: new[] { gamesFolder + "|" + emulator },
-                          gameImages: new[] { Path.Combine(gamesFolder, "Metroid.nes") + "|" + Path.Combine(folder, "art", "metroid.png") });
 
-            var form = new HomeForm();
+            HomeForm form = startWithLinkedGames(new[] { "Zelda.nes", "Mario.nes", "Metroid.nes", "Pong.nes" },
+                                                 new[] { Path.Combine(folder, "games", "Metroid.nes") + "|" + Path.Combine(folder, "art", "metroid.png") });
 
             Assert.Equal(new[] { 2, 4, 7, 8 }, new[] { "Zelda.nes", "Mario.nes", "Metroid.nes", "Pong.nes" }.Select(name => game(form, name).gameImage.BackgroundImage.Width));
             Assert.Equal("noImg", game(form, "Pong.nes").gameImage.Tag);
