@@ -39,9 +39,10 @@ namespace MonoEmu.Tests {
         }
 
         // settings.txt holding these entries under their section headers
-        protected static void writeSettings(string[] gamePaths = null, string[] emulatorPaths = null, string[] linkedDirectories = null,
-                                            string[] hiddenGames = null, string[] gameImages = null, string[] viewOptions = null, string defaultDirectory = "C:/") {
-            string[][] entries = { new[] { defaultDirectory }, gamePaths, emulatorPaths, linkedDirectories, hiddenGames, gameImages, viewOptions ?? new[] { "List" } };
+        // DefaultDirectory is this test's folder unless given: the file and folder dialogs open there, so they need a folder that exists
+        protected void writeSettings(string[] gamePaths = null, string[] emulatorPaths = null, string[] linkedDirectories = null,
+                                     string[] hiddenGames = null, string[] gameImages = null, string[] viewOptions = null, string defaultDirectory = null) {
+            string[][] entries = { new[] { defaultDirectory ?? folder }, gamePaths, emulatorPaths, linkedDirectories, hiddenGames, gameImages, viewOptions ?? new[] { "List" } };
             File.WriteAllLines("settings.txt", sectionHeaders.SelectMany((header, i) => new[] { header }.Concat(entries[i] ?? new string[0])));
         }
 
