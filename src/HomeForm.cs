@@ -1278,6 +1278,7 @@ namespace MonoEmu {
                     }
                 }
             }
+            gameExtensions();
         }
 
         private void HomeForm_Resize(object sender, EventArgs e) {

@@ -92,6 +92,11 @@ namespace MonoEmu.Tests {
             click(form, "showFileExtensionsToolStripMenuItem");
             Assert.Equal("Zelda", game(form, "Zelda.nes").displayText.Text);
             Assert.Contains("NoExtension", section("ViewOptions"));
+            // a reload keeps the choice
+            ToolStripItem directoryItem = field<ToolStripMenuItem>(form, "displayGamesToolStripMenuItem").DropDownItems[0];
+            directoryItem.PerformClick();
+            directoryItem.PerformClick();
+            Assert.Equal("Zelda", game(form, "Zelda.nes").displayText.Text);
 
             click(form, "showFileExtensionsToolStripMenuItem");
             Assert.Equal("Zelda.nes", game(form, "Zelda.nes").displayText.Text);
