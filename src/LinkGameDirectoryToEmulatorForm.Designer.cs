@@ -77,6 +77,7 @@ namespace MonoEmu {
             this.Controls.Add(this.ConfirmButton);
             this.Controls.Add(this.EmulatorListPanel);
             this.Controls.Add(this.titleLabel);
+            this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "LinkGameDirectoryToEmulatorForm";
             this.Text = "Link Game Directory To Emulator";
