@@ -292,7 +292,7 @@ namespace MonoEmu {
                             int size = 150 + SizeBar.Value;
                             int margin = 150 + SizeBar.Value;
 
-                            int totalGamesPerRow = (Size.Width - SystemInformation.VerticalScrollBarWidth) / size;
+                            int totalGamesPerRow = Math.Max(1, (Size.Width - SystemInformation.VerticalScrollBarWidth) / size);
                             int remainingSpace = (Size.Width - SystemInformation.VerticalScrollBarWidth - (totalGamesPerRow * size)) / totalGamesPerRow;
                             Debug.WriteLine((Size.Width - SystemInformation.VerticalScrollBarWidth - (totalGamesPerRow * size)) / totalGamesPerRow);
                             Debug.WriteLine(Size.Width - SystemInformation.VerticalScrollBarWidth);

@@ -81,6 +81,10 @@ namespace MonoEmu.Tests {
             Assert.True(longName.displayText.Left < start);
             raise(longName, "OnMouseLeave", EventArgs.Empty);
 
+            // a window narrower than one tile lays them out one a row
+            form.Width = 100;
+            Assert.All(games(form), panel => Assert.Equal(0, panel.Left));
+
             click(form, "listToolStripMenuItem");
             Assert.Equal(new[] { "List" }, section("ViewOptions"));
         }
