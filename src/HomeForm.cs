@@ -352,8 +352,10 @@ namespace MonoEmu {
                                     string emulatorExec = splitString[1];
 
                                     if (path2 == path || path2.Contains(path)) {
-                                        Icon icon = Icon.ExtractAssociatedIcon(emulatorExec);
-                                        emulatorIcon.BackgroundImage = Bitmap.FromHicon(new Icon(icon, new Size(emulatorIcon.Size.Width, emulatorIcon.Size.Height)).Handle);
+                                        using (Icon icon = Icon.ExtractAssociatedIcon(emulatorExec))
+                                        using (Icon sizedIcon = new Icon(icon, new Size(emulatorIcon.Size.Width, emulatorIcon.Size.Height))) {
+                                            emulatorIcon.BackgroundImage = Bitmap.FromHicon(sizedIcon.Handle);
+                                        }
 
                                         ((gamePanel)curGameIcon).linkedEmulator = emulatorExec;
                                         ((gamePanel)curGameIcon).Tag = emulatorExec;
@@ -580,6 +582,9 @@ namespace MonoEmu {
                                     Debug.WriteLine(file);
                                     Image gameImage = Image.FromFile(file);
                                     PictureBox gameImagePictureBox = gN.gameImage;
+                                    if (gameImagePictureBox.BackgroundImage != null) {
+                                        gameImagePictureBox.BackgroundImage.Dispose();
+                                    }
                                     gameImagePictureBox.Tag = file;
                                     gameImagePictureBox.BackgroundImage = gameImage;
                                     gameImagePictureBox.BackgroundImageLayout = ImageLayout.Stretch;
@@ -604,6 +609,9 @@ namespace MonoEmu {
                                     if (gN.gameNameExtensionless == gameLoc) {
                                         Image pictureFile = Image.FromFile(imageLoc);
                                         PictureBox gamePictureLoc = gN.gameImage;
+                                        if (gamePictureLoc.BackgroundImage != null) {
+                                            gamePictureLoc.BackgroundImage.Dispose();
+                                        }
                                         gamePictureLoc.BackgroundImage = pictureFile;
                                         gamePictureLoc.Tag = customImage;
                                         gamePictureLoc.BackgroundImageLayout = ImageLayout.Stretch;
@@ -793,6 +801,7 @@ namespace MonoEmu {
             linkForm.Close();
             BringToFront();
             openCount = 0;
+            disposeGamePanels();
             MainPanel.Controls.Clear();
             resetGameImages();
         }
@@ -1247,7 +1256,19 @@ namespace MonoEmu {
             }
         }
 
+        // the panels of the last listing, with the images they show, are disposed before the list is cleared
+        private void disposeGamePanels() {
+            leaveTextHover(null, EventArgs.Empty);
+            foreach (Control curControl in GetControlHierarchy(MainPanel).Skip(1).ToList()) {
+                if (curControl.BackgroundImage != null) {
+                    curControl.BackgroundImage.Dispose();
+                }
+                curControl.Dispose();
+            }
+        }
+
         public void resetGameImages() {
+            disposeGamePanels();
             MainPanel.Controls.Clear();
             gameFileCount = 0;
             vertPos = 0;

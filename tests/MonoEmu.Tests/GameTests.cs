@@ -131,6 +131,15 @@ namespace MonoEmu.Tests {
             Assert.Equal(new[] { entry }, section("GameImages"));
             Assert.Equal(entry, game(form, "Zelda.nes").gameImage.Tag);
             Assert.Equal(new Size(3, 3), game(form, "Zelda.nes").gameImage.BackgroundImage.Size);
+
+            // a changed icon lets go of the image it replaces
+            Image replaced = game(form, "Zelda.nes").gameImage.BackgroundImage;
+            string otherImage = Path.Combine(folder, "art", "other.png");
+            saveImage(otherImage, 5);
+            answerNextDialog(otherImage);
+            ((Button)rightClick(form, game(form, "Zelda.nes")).Controls[1]).PerformClick();
+            Assert.Equal(new Size(5, 5), game(form, "Zelda.nes").gameImage.BackgroundImage.Size);
+            Assert.Throws<ArgumentException>(() => replaced.Size);
         }
 
         [Fact]

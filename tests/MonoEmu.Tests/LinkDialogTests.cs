@@ -29,6 +29,7 @@ namespace MonoEmu.Tests {
             LinkGameDirectoryToEmulatorForm linkForm = openLinkDialog();
             Assert.False(form.Enabled);
 
+            gamePanel unlinked = game(form, "Zelda.nes");
             emulatorButton(linkForm, "emulator").PerformClick();
             linkForm.ConfirmButton.PerformClick();
 
@@ -36,6 +37,7 @@ namespace MonoEmu.Tests {
             Assert.Equal("All games located in [ " + nes + " ] are now linked to [ " + emulator + " ]", lastStatusLine(form).Text);
             Assert.True(linkForm.IsDisposed && form.Enabled);
             Assert.Equal(emulator, game(form, "Zelda.nes").linkedEmulator);
+            Assert.True(unlinked.IsDisposed);
         }
 
         [Fact]

@@ -69,21 +69,24 @@ namespace MonoEmu.Tests {
             click(form, "gridToolStripMenuItem");
             Assert.Equal(new[] { "Grid" }, section("ViewOptions"));
             field<HScrollBar>(form, "SizeBar").Value = 20;
+            Func<gamePanel, bool> hoveredNameScrolls = panel => {
+                int start = panel.displayText.Left;
+                raise(panel, "OnMouseEnter", EventArgs.Empty);
+                for (int wait = 0; wait < 100 && panel.displayText.Left == start; wait++) {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                return panel.displayText.Left < start;
+            };
             gamePanel longName = game(form, "The Legend of Zelda - A Link to the Past and Four Swords.gba");
             Assert.Equal(170, longName.Width);
+            Assert.True(hoveredNameScrolls(longName));
 
-            int start = longName.displayText.Left;
-            raise(longName, "OnMouseEnter", EventArgs.Empty);
-            for (int wait = 0; wait < 100 && longName.displayText.Left == start; wait++) {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(longName.displayText.Left < start);
-            raise(longName, "OnMouseLeave", EventArgs.Empty);
-
-            // a window narrower than one tile lays them out one a row
+            // rebuilt under the mouse for a window narrower than one tile: one tile a row, the old panels let go, the next hovered name scrolls
             form.Width = 100;
             Assert.All(games(form), panel => Assert.Equal(0, panel.Left));
+            Assert.True(longName.IsDisposed);
+            Assert.True(hoveredNameScrolls(game(form, longName.gameFileName)));
 
             click(form, "listToolStripMenuItem");
             Assert.Equal(new[] { "List" }, section("ViewOptions"));
