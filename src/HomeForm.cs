@@ -224,21 +224,21 @@ namespace MonoEmu {
                             loadingStatusForm.changeLoadingText("Game found: " + curFile);
                         }
 
-                        Panel curGameIcon = new gamePanel();
-                        ((gamePanel)curGameIcon).typeOfGame = typeOfGame;
+                        gamePanel curGameIcon = new gamePanel();
+                        curGameIcon.typeOfGame = typeOfGame;
 
-                        ((gamePanel)curGameIcon).gameFileName = Path.GetFileName(curFile);
-                        ((gamePanel)curGameIcon).gameNameExtensionless = Path.GetFileNameWithoutExtension(curFile);
-                        ((gamePanel)curGameIcon).gameFileDirectory = Directory.GetParent(curFile).FullName;
+                        curGameIcon.gameFileName = Path.GetFileName(curFile);
+                        curGameIcon.gameNameExtensionless = Path.GetFileNameWithoutExtension(curFile);
+                        curGameIcon.gameFileDirectory = Directory.GetParent(curFile).FullName;
 
-                        ((gamePanel)curGameIcon).MouseClick += new MouseEventHandler(gameClick);
-
-
-                        ((gamePanel)curGameIcon).DoubleClick += new EventHandler(bootGame);
+                        curGameIcon.MouseClick += new MouseEventHandler(gameClick);
 
 
-                        ((gamePanel)curGameIcon).MouseEnter += new EventHandler(hoverGame);
-                        ((gamePanel)curGameIcon).MouseLeave += new EventHandler(hoverGame);
+                        curGameIcon.DoubleClick += new EventHandler(bootGame);
+
+
+                        curGameIcon.MouseEnter += new EventHandler(hoverGame);
+                        curGameIcon.MouseLeave += new EventHandler(hoverGame);
 
                         PictureBox gameImage = new PictureBox();
                         Label displayText = new Label();
@@ -333,9 +333,9 @@ namespace MonoEmu {
                             emulatorIcon.BringToFront();
                         }
 
-                        if (!isGamePathLinked(((gamePanel)curGameIcon).gameFileDirectory)) {                                                     // if game directory is not linked
+                        if (!isGamePathLinked(curGameIcon.gameFileDirectory)) {                                                     // if game directory is not linked
                             emulatorIcon.BackgroundImage = Image.FromFile("LocalResources/needsLink.png");
-                            ((gamePanel)curGameIcon).Tag = "";
+                            curGameIcon.Tag = "";
                         }
 
                         else {
@@ -357,8 +357,8 @@ namespace MonoEmu {
                                             emulatorIcon.BackgroundImage = Bitmap.FromHicon(sizedIcon.Handle);
                                         }
 
-                                        ((gamePanel)curGameIcon).linkedEmulator = emulatorExec;
-                                        ((gamePanel)curGameIcon).Tag = emulatorExec;
+                                        curGameIcon.linkedEmulator = emulatorExec;
+                                        curGameIcon.Tag = emulatorExec;
                                     }
 
                                 }
@@ -371,13 +371,13 @@ namespace MonoEmu {
                         displayText.Enabled = false;
                         emulatorIcon.Enabled = false;
 
-                        ((gamePanel)curGameIcon).gameImage = gameImage;                                                                 // cast the gamepanel to a gamePanel component, then assign the values 
-                        ((gamePanel)curGameIcon).displayText = displayText;
-                        ((gamePanel)curGameIcon).emulatorIcon = emulatorIcon;
+                        curGameIcon.gameImage = gameImage;
+                        curGameIcon.displayText = displayText;
+                        curGameIcon.emulatorIcon = emulatorIcon;
 
                         if (typeOfGame == 3) {                                                                                          // if we are on PS3 games (they are two folders deeper) 
-                            ((gamePanel)curGameIcon).ps3Loc = ps3Loc;
-                            ((gamePanel)curGameIcon).displayText.Text = getPS3GameName(curFile, ps3Loc);
+                            curGameIcon.ps3Loc = ps3Loc;
+                            curGameIcon.displayText.Text = getPS3GameName(curFile, ps3Loc);
                         }
 
                         Debug.WriteLine("found game " + loopFileName);
