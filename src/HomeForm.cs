@@ -665,8 +665,7 @@ namespace MonoEmu {
 
             string[] lines = allLines.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
             if (lines.Length == 0 || lines.Length == 1 && lines[0] == null) {
-                string[] x = Array.Empty<string>();
-                return x;
+                return Array.Empty<string>();
             }
             return lines;
         }
@@ -1091,13 +1090,13 @@ namespace MonoEmu {
 
         private void loopTimerEvent(Object source, ElapsedEventArgs e) {
             if (movingText != null) {
-                movingText.Invoke((Delegate)(new Action(() => { if (movingText != null) { movingText.Location = new System.Drawing.Point(movingText.Location.X - 1, movingText.Location.Y); } })));
+                movingText.Invoke(new Action(() => { if (movingText != null) { movingText.Location = new System.Drawing.Point(movingText.Location.X - 1, movingText.Location.Y); } }));
 
 
                 if (movingText != null && movingText.Parent is gamePanel) {
                     gamePanel j = (gamePanel)movingText.Parent;
                     if (movingText.Location.X < -(movingText.Size.Width - j.Size.Width)) {
-                        movingText.Invoke((Delegate)(new Action(() => { if (movingText != null) { movingText.Location = (System.Drawing.Point)movingText.Tag; } })));
+                        movingText.Invoke(new Action(() => { if (movingText != null) { movingText.Location = (System.Drawing.Point)movingText.Tag; } }));
                     }
                 }
             }
@@ -1164,7 +1163,7 @@ namespace MonoEmu {
             menuPanel.AutoSizeMode = AutoSizeMode.GrowOnly;
             menuPanel.AutoSize = true;
 
-            System.Drawing.Size menuButtonSize = new Size(menuPanel.Size.Width, (int)(menuPanel.Size.Width / 4));
+            System.Drawing.Size menuButtonSize = new Size(menuPanel.Size.Width, menuPanel.Size.Width / 4);
 
             var bootButton = new Button();
             bootButton.Size = menuButtonSize;
@@ -1220,7 +1219,7 @@ namespace MonoEmu {
             if (sender is gamePanel) {
                 gamePanel z = (gamePanel)sender;
 
-                if (z.gameImage.Tag != (object)"noImg") {
+                if ((string)z.gameImage.Tag != "noImg") {
                     removeLineFromSettings((string)z.gameImage.Tag, "GameImages");
                 }
 
