@@ -14,7 +14,7 @@ namespace MonoEmu {
         protected string defaultDirectory = "C:/";
 
         string[] fileTypesToGrab = new string[] { ".iso",".3ds",".bin",".cxi",".nds",".gba",".gbc",".gb",".ciso",".nes",".n64",".sfc", ".rpx",".wud", ".BIN" };
-        private enum GameType { basic, WiiU, PS1, PS3 }
+        public enum GameType { basic, WiiU, PS1, PS3 }
 
         /// Store Every Opening File In An Array  
         public string[] allOpenFiles = Array.Empty<string>();
@@ -186,30 +186,30 @@ namespace MonoEmu {
 
             foreach (string fileType in fileTypesToGrab) {
 
-                int typeOfGame = 0;
+                GameType typeOfGame = GameType.basic;
                 string ps3Loc = string.Empty;
 
                 string[] allfiles = Directory.GetFiles(path, "*" + fileType, SearchOption.TopDirectoryOnly);
 
                 if (fileType == ".rpx") {
 
-                    typeOfGame = 1;                                         // for wii 'rpx's are the file type
+                    typeOfGame = GameType.WiiU;                                         // for wii 'rpx's are the file type
                     allfiles = loadCemuGames(path);                         // get all the files from the folder selected
 
                     Debug.WriteLine(allfiles.Length);
                 }
                 else if (fileType == ".wud") {
-                    typeOfGame = 1;
+                    typeOfGame = GameType.WiiU;
                 }
                 else if (fileType == ".bin") {
 
-                    typeOfGame = 2;
+                    typeOfGame = GameType.PS1;
                     allfiles = loadPS1Games(path);
 
                 }
                 else if (fileType == ".BIN") {
 
-                    typeOfGame = 3;
+                    typeOfGame = GameType.PS3;
                     ps3Loc = path;
                     allfiles = loadPS3Games(path);
                 }
@@ -375,7 +375,7 @@ namespace MonoEmu {
                         curGameIcon.displayText = displayText;
                         curGameIcon.emulatorIcon = emulatorIcon;
 
-                        if (typeOfGame == 3) {                                                                                          // if we are on PS3 games (they are two folders deeper) 
+                        if (typeOfGame == GameType.PS3) {                                                                                          // if we are on PS3 games (they are two folders deeper) 
                             curGameIcon.ps3Loc = ps3Loc;
                             curGameIcon.displayText.Text = getPS3GameName(curFile, ps3Loc);
                         }
@@ -977,12 +977,12 @@ namespace MonoEmu {
                             FileName = emulatorPath
                         };
 
-                        if (z.typeOfGame == 1) { // loads in cemu
+                        if (z.typeOfGame == GameType.WiiU) { // loads in cemu
                             Debug.WriteLine("is cemu");
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
                             procStartInfo.Arguments = "-g \"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
                         }
-                        else if (z.typeOfGame == 2) { // loads in psx
+                        else if (z.typeOfGame == GameType.PS1) { // loads in psx
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
                             procStartInfo.Arguments = "\"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
                         }
@@ -1491,7 +1491,7 @@ namespace MonoEmu {
                 if (curControl is gamePanel) {
                     gamePanel gN = (gamePanel)curControl;
                     if (displayGameExtensions == false) {
-                        if (gN.typeOfGame == 3) {
+                        if (gN.typeOfGame == GameType.PS3) {
                             gN.displayText.Text = getPS3GameName(gN.gameFileDirectory, gN.ps3Loc);
                         }
                         else {
@@ -1501,7 +1501,7 @@ namespace MonoEmu {
 
                     else {
 
-                        if (gN.typeOfGame == 3) {
+                        if (gN.typeOfGame == GameType.PS3) {
                             gN.displayText.Text = getPS3GameName(gN.gameFileDirectory, gN.ps3Loc);
                         }
                         else {

@@ -4,7 +4,7 @@ namespace MonoEmu {
     // one game in the list: the panel HomeForm builds for each game file it finds
     public class gamePanel : Panel {
 
-        public int typeOfGame = 0;
+        public HomeForm.GameType typeOfGame = HomeForm.GameType.basic;
         public string gameFileName = string.Empty;
         public string gameNameExtensionless = string.Empty;
         public string gameFileDirectory = string.Empty;

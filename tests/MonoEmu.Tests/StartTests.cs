@@ -47,7 +47,7 @@ namespace MonoEmu.Tests {
 
             var form = new HomeForm();
 
-            Assert.Equal(new[] { "Crash.bin 2 Crash.bin", "EBOOT.BIN 3 Demons Souls", "U-King.rpx 1 U-King.rpx", "Zelda.nes 0 Zelda.nes" },
+            Assert.Equal(new[] { "Crash.bin PS1 Crash.bin", "EBOOT.BIN PS3 Demons Souls", "U-King.rpx WiiU U-King.rpx", "Zelda.nes basic Zelda.nes" },
                          games(form).Select(panel => panel.gameFileName + " " + panel.typeOfGame + " " + panel.displayText.Text).OrderBy(text => text));
         }
     }
