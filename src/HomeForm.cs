@@ -1014,8 +1014,6 @@ namespace MonoEmu {
                 }
             }
 
-            GamePathForm tempForm = new GamePathForm(this);
-
             path = z.gameFileDirectory;
             selectedPathToAdd = path;
 
