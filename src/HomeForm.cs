@@ -66,11 +66,11 @@ namespace MonoEmu {
                 loadingStatusForm.changeLoadingText("Settings File Found, loading from settings");
                 loadingStatusForm.changeLoadingText("Loading found game files");
                 string[] gamePaths = fetchFromSettingsFile("GamePaths", "EmulatorPaths");
-                string[] gamesWithCustomImages = fetchFromSettingsFile("HiddenGames", "GameImages");
+                string[] hiddenGames = fetchFromSettingsFile("HiddenGames", "GameImages");
 
-                if (gamesWithCustomImages.Length == 1) {
+                if (hiddenGames.Length == 1) {
                     Debug.WriteLine("no games to hide");
-                    gamesWithCustomImages = null;
+                    hiddenGames = null;
                 }
                 
                 if (gamePaths.Length != 0) {
@@ -82,7 +82,7 @@ namespace MonoEmu {
                         // skip empty game paths
                         if (gamePath != "") {
                             addViewGameToolstrips(gamePath);
-                            loadFilesFromDirectories(gamePath, loadingStatusForm, gamesWithCustomImages);
+                            loadFilesFromDirectories(gamePath, loadingStatusForm, hiddenGames);
                             loadingStatusForm.incrementProgressBar(20 / gamePaths.Length);
                         }
                     }
@@ -348,10 +348,10 @@ namespace MonoEmu {
                                 if (curEmulator.Length > 2) {
 
                                     splitString = curEmulator.Split('|');
-                                    string path2 = splitString[0];
+                                    string linkedPath = splitString[0];
                                     string emulatorExec = splitString[1];
 
-                                    if (path2 == path || path2.Contains(path)) {
+                                    if (linkedPath == path || linkedPath.Contains(path)) {
                                         using (Icon icon = Icon.ExtractAssociatedIcon(emulatorExec))
                                         using (Icon sizedIcon = new Icon(icon, new Size(emulatorIcon.Size.Width, emulatorIcon.Size.Height))) {
                                             emulatorIcon.BackgroundImage = Bitmap.FromHicon(sizedIcon.Handle);
@@ -393,11 +393,11 @@ namespace MonoEmu {
             Debug.WriteLine(loc);
             Debug.WriteLine(dir);
 
-            string[] x = loc.Split(new string[] { dir + Path.DirectorySeparatorChar }, StringSplitOptions.None);
+            string[] splitAtDir = loc.Split(new string[] { dir + Path.DirectorySeparatorChar }, StringSplitOptions.None);
 
-            string[] y = x[1].Split(new string[] { Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
+            string[] foldersAfterDir = splitAtDir[1].Split(new string[] { Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
 
-            return y[0];
+            return foldersAfterDir[0];
         }
 
         private string[] loadPS3Games(string dirPath) {
@@ -488,10 +488,10 @@ namespace MonoEmu {
             foreach (string pathLine in pathLinks) {
                 if (pathLine.Length > 2) {
                     string[] splitString = pathLine.Split('|');
-                    string path2 = splitString[0];
+                    string linkedPath = splitString[0];
                     string emulatorExec = splitString[1];
 
-                    if (path2 == path || path.Contains(path2) || path2.Contains(path)) {
+                    if (linkedPath == path || path.Contains(linkedPath) || linkedPath.Contains(path)) {
                         return true;
                     }
                 }
@@ -506,14 +506,14 @@ namespace MonoEmu {
             ToolStripMenuItem newMenuItem = new ToolStripMenuItem();
             newMenuItem.Text = gameDir;
 
-            string[] noViewOptions = fetchFromSettingsFile("HiddenGames", "GameImages");
-            if (noViewOptions.Length == 1) {
+            string[] hiddenGames = fetchFromSettingsFile("HiddenGames", "GameImages");
+            if (hiddenGames.Length == 1) {
                 Debug.WriteLine("no games to hide");
-                noViewOptions = null;
+                hiddenGames = null;
                 newMenuItem.Checked = true;
             }
             else {
-                foreach(string gameToExclude in noViewOptions) {
+                foreach(string gameToExclude in hiddenGames) {
                     if(gameToExclude == gameDir) {
                         newMenuItem.Checked = false;
                         break;
@@ -528,11 +528,11 @@ namespace MonoEmu {
 
         public void checkToolstripValidity() {
 
-            string[] gFetch = fetchFromSettingsFile("GamePaths", "EmulatorPaths");
+            string[] gamePaths = fetchFromSettingsFile("GamePaths", "EmulatorPaths");
 
             foreach (ToolStripMenuItem curDropdown in displayGamesToolStripMenuItem.DropDownItems) {
                 bool isBeingDisplayed = false;
-                foreach (string gamePath in gFetch) {
+                foreach (string gamePath in gamePaths) {
                     if (curDropdown.Text == gamePath) {
                         isBeingDisplayed = true;
                     }
@@ -546,15 +546,15 @@ namespace MonoEmu {
 
         private void hideGamesInDir(object sender, EventArgs e) {
 
-            ToolStripMenuItem z = (ToolStripMenuItem)sender;
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 
-            if (z.Checked) {
-                z.Checked = false;
-                writeToSettingsFile(z.Text, "GameImages", "HiddenGames");
+            if (menuItem.Checked) {
+                menuItem.Checked = false;
+                writeToSettingsFile(menuItem.Text, "GameImages", "HiddenGames");
             }
             else {
-                removeLineFromSettings(z.Text, "HiddenGames");
-                z.Checked = true;
+                removeLineFromSettings(menuItem.Text, "HiddenGames");
+                menuItem.Checked = true;
             }
             resetGameImages();
 
@@ -566,7 +566,7 @@ namespace MonoEmu {
 
             foreach (Control curControl in gChildren) {
                 if (curControl is gamePanel) {
-                    gamePanel gN = (gamePanel)curControl;
+                    gamePanel game = (gamePanel)curControl;
                     string[] allFiles = { "*.jpg", "*.png" };
 
                     foreach (string curFileType in allFiles) {
@@ -578,10 +578,10 @@ namespace MonoEmu {
                             foreach (string file in files) {
 
                                 // for every file name check against the current panel game name, if there is a match, set that image up (does not support duplicate game names) 
-                                if (Path.GetFileNameWithoutExtension(file) == gN.gameNameExtensionless) {
+                                if (Path.GetFileNameWithoutExtension(file) == game.gameNameExtensionless) {
                                     Debug.WriteLine(file);
                                     Image gameImage = Image.FromFile(file);
-                                    PictureBox gameImagePictureBox = gN.gameImage;
+                                    PictureBox gameImagePictureBox = game.gameImage;
                                     if (gameImagePictureBox.BackgroundImage != null) {
                                         gameImagePictureBox.BackgroundImage.Dispose();
                                     }
@@ -589,9 +589,9 @@ namespace MonoEmu {
                                     gameImagePictureBox.BackgroundImage = gameImage;
                                     gameImagePictureBox.BackgroundImageLayout = ImageLayout.Stretch;
                                 }
-                                else if (gN.gameImage.BackgroundImage == null) {
+                                else if (game.gameImage.BackgroundImage == null) {
                                     Image gameImage = Image.FromFile("LocalResources/noGameImg.png");
-                                    PictureBox gameImagePictureBox = gN.gameImage;
+                                    PictureBox gameImagePictureBox = game.gameImage;
                                     gameImagePictureBox.BackgroundImage = gameImage;
                                     gameImagePictureBox.Tag = "noImg";
                                     gameImagePictureBox.BackgroundImageLayout = ImageLayout.Stretch;
@@ -602,19 +602,19 @@ namespace MonoEmu {
                         if (gamesWithCustomImages.Length != 0) {
                             foreach (string customImage in gamesWithCustomImages) {
                                 if (customImage.Length > 2) {
-                                    string[] splitChar = customImage.Split('|');
-                                    string gameLoc = Path.GetFileNameWithoutExtension(splitChar[0]);
-                                    string imageLoc = splitChar[1];
+                                    string[] splitString = customImage.Split('|');
+                                    string gameName = Path.GetFileNameWithoutExtension(splitString[0]);
+                                    string imageLoc = splitString[1];
 
-                                    if (gN.gameNameExtensionless == gameLoc) {
+                                    if (game.gameNameExtensionless == gameName) {
                                         Image pictureFile = Image.FromFile(imageLoc);
-                                        PictureBox gamePictureLoc = gN.gameImage;
-                                        if (gamePictureLoc.BackgroundImage != null) {
-                                            gamePictureLoc.BackgroundImage.Dispose();
+                                        PictureBox gameImagePictureBox = game.gameImage;
+                                        if (gameImagePictureBox.BackgroundImage != null) {
+                                            gameImagePictureBox.BackgroundImage.Dispose();
                                         }
-                                        gamePictureLoc.BackgroundImage = pictureFile;
-                                        gamePictureLoc.Tag = customImage;
-                                        gamePictureLoc.BackgroundImageLayout = ImageLayout.Stretch;
+                                        gameImagePictureBox.BackgroundImage = pictureFile;
+                                        gameImagePictureBox.Tag = customImage;
+                                        gameImagePictureBox.BackgroundImageLayout = ImageLayout.Stretch;
                                     }
                                 }
                             }
@@ -790,13 +790,13 @@ namespace MonoEmu {
 
         private void confirmLink(object sender, EventArgs e) {
 
-            string pathLine2 = (string)selectedExecutableToLink.Tag;
+            string emulatorPath = (string)selectedExecutableToLink.Tag;
 
-            string pathToWrite = selectedPathToAdd + "|" + pathLine2;
+            string pathToWrite = selectedPathToAdd + "|" + emulatorPath;
             writeToSettingsFile(pathToWrite, "HiddenGames");
 
             Enabled = true;
-            addLineToDebugger("All games located in [ " + selectedPathToAdd + " ] are now linked to [ " + pathLine2 + " ]", System.Drawing.Color.White);
+            addLineToDebugger("All games located in [ " + selectedPathToAdd + " ] are now linked to [ " + emulatorPath + " ]", System.Drawing.Color.White);
             linkForm.Close();
             BringToFront();
             openCount = 0;
@@ -839,21 +839,21 @@ namespace MonoEmu {
             if (result == DialogResult.OK) {
                 string selectPath = openDialog1.FileName;
                 string selectSafePath = openDialog1.SafeFileName;
-                string selectSafePathStandard = selectPath.Replace(selectSafePath, "");
+                string directoryPath = selectPath.Replace(selectSafePath, "");
 
 
-                if (File.Exists(selectSafePathStandard)) {
+                if (File.Exists(directoryPath)) {
 
                     addLineToDebugger("Failed to find emulator", System.Drawing.Color.Red);
 
                 }
                 else {
 
-                    string[] containerLines = fetchFromSettingsFile("EmulatorPaths", "LinkedDirectories");
+                    string[] emulatorPaths = fetchFromSettingsFile("EmulatorPaths", "LinkedDirectories");
 
-                    foreach (string container in containerLines) {
+                    foreach (string emulatorPath in emulatorPaths) {
 
-                        if (selectPath == container) {
+                        if (selectPath == emulatorPath) {
 
                             addLineToDebugger("Emulator has already been added", System.Drawing.Color.Yellow);
                             return;
@@ -871,16 +871,16 @@ namespace MonoEmu {
 
         private void selectObject(object sender, EventArgs e) {
 
-            Button z = (Button)sender;
+            Button button = (Button)sender;
 
             if (selectedExecutableToLink == null) {
-                selectedExecutableToLink = z;
+                selectedExecutableToLink = button;
                 selectedExecutableToLink.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
             }
 
             else {
-                selectedExecutableToLink.BackColor = z.BackColor;
-                selectedExecutableToLink = z;
+                selectedExecutableToLink.BackColor = button.BackColor;
+                selectedExecutableToLink = button;
                 selectedExecutableToLink.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
             }
             linkForm.ConfirmButton.Show();
@@ -932,19 +932,19 @@ namespace MonoEmu {
 
                 string selectPath = openDialog1.FileName;
                 string selectSafePath = openDialog1.SafeFileName;
-                string selectSafePathStandard = selectPath.Replace(selectSafePath, "");
+                string directoryPath = selectPath.Replace(selectSafePath, "");
 
 
-                if (File.Exists(selectSafePathStandard)) {
+                if (File.Exists(directoryPath)) {
                     MessageBox.Show("failed to add Emulator : Cannot find emulator executable at [" + selectPath + ", please select another directory ", "Error");
                 }
                 else {
 
-                    string[] containerLines = fetchFromSettingsFile("EmulatorPaths", "LinkedDirectories");
+                    string[] emulatorPaths = fetchFromSettingsFile("EmulatorPaths", "LinkedDirectories");
 
-                    foreach (string container in containerLines) {
+                    foreach (string emulatorPath in emulatorPaths) {
 
-                        if (selectPath == container) {
+                        if (selectPath == emulatorPath) {
 
                             addLineToDebugger("Emulator already had been added", System.Drawing.Color.Yellow);
                             return;
@@ -961,33 +961,33 @@ namespace MonoEmu {
         private void bootGame(object sender, EventArgs e) {
 
             string[] directoriesWithKeys = fetchFromSettingsFile("LinkedDirectories", "HiddenGames");
-            gamePanel z = (gamePanel)sender;    // casts the parent control to the component, allowing access to GN (like a game number for debugging or checking for cemu games)
+            gamePanel game = (gamePanel)sender;    // casts the parent control to the component, allowing access to the game details (like typeOfGame for checking for cemu games)
             string path = "";
 
             foreach (string keyValuePair in directoriesWithKeys) {
                 if (keyValuePair != "" & keyValuePair != " ") {
-                    string[] splitChar = keyValuePair.Split('|');
-                    path = splitChar[0];
-                    string emulatorPath = splitChar[1];
+                    string[] splitString = keyValuePair.Split('|');
+                    path = splitString[0];
+                    string emulatorPath = splitString[1];
 
-                    if (path == z.gameFileDirectory || path.Contains(z.gameFileDirectory) || z.gameFileDirectory.Contains(path)) {
+                    if (path == game.gameFileDirectory || path.Contains(game.gameFileDirectory) || game.gameFileDirectory.Contains(path)) {
 
                         ProcessStartInfo procStartInfo = new ProcessStartInfo {
                             UseShellExecute = false,
                             FileName = emulatorPath
                         };
 
-                        if (z.typeOfGame == GameType.WiiU) { // loads in cemu
+                        if (game.typeOfGame == GameType.WiiU) { // loads in cemu
                             Debug.WriteLine("is cemu");
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
-                            procStartInfo.Arguments = "-g \"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
+                            procStartInfo.Arguments = "-g \"" + Path.Combine(game.gameFileDirectory, game.gameFileName) + "\"";
                         }
-                        else if (z.typeOfGame == GameType.PS1) { // loads in psx
+                        else if (game.typeOfGame == GameType.PS1) { // loads in psx
                             procStartInfo.WorkingDirectory = Path.GetDirectoryName(emulatorPath);
-                            procStartInfo.Arguments = "\"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
+                            procStartInfo.Arguments = "\"" + Path.Combine(game.gameFileDirectory, game.gameFileName) + "\"";
                         }
                         else {
-                            procStartInfo.Arguments = "\"" + Path.Combine(z.gameFileDirectory, z.gameFileName) + "\"";
+                            procStartInfo.Arguments = "\"" + Path.Combine(game.gameFileDirectory, game.gameFileName) + "\"";
                         }
 
                         try {
@@ -998,11 +998,11 @@ namespace MonoEmu {
                         }
                         catch (Exception ex) {
                             Debug.WriteLine(ex.Message);
-                            addLineToDebugger("Failed to boot : " + z.gameFileName, System.Drawing.Color.Red);
+                            addLineToDebugger("Failed to boot : " + game.gameFileName, System.Drawing.Color.Red);
                             return;
                         }
 
-                        string line = "Booting : " + z.gameFileName;
+                        string line = "Booting : " + game.gameFileName;
 
                         addLineToDebugger(line, System.Drawing.Color.Green);
 
@@ -1014,7 +1014,7 @@ namespace MonoEmu {
                 }
             }
 
-            path = z.gameFileDirectory;
+            path = game.gameFileDirectory;
             selectedPathToAdd = path;
 
             selectEmulatorToLinkDialogue(this);
@@ -1063,10 +1063,10 @@ namespace MonoEmu {
 
         private void hoverText(object sender, EventArgs e) {
             if (sender is gamePanel) {
-                gamePanel z = (gamePanel)sender;
+                gamePanel game = (gamePanel)sender;
                 if (movingText == null) {
                     Debug.WriteLine("found hover");
-                    movingText = z.displayText;
+                    movingText = game.displayText;
                     movingText.Tag = movingText.Location;
                     loopTimer.Enabled = true;
                 }
@@ -1092,8 +1092,8 @@ namespace MonoEmu {
 
 
                 if (movingText != null && movingText.Parent is gamePanel) {
-                    gamePanel j = (gamePanel)movingText.Parent;
-                    if (movingText.Location.X < -(movingText.Size.Width - j.Size.Width)) {
+                    gamePanel game = (gamePanel)movingText.Parent;
+                    if (movingText.Location.X < -(movingText.Size.Width - game.Size.Width)) {
                         movingText.Invoke(new Action(() => { if (movingText != null) { movingText.Location = (System.Drawing.Point)movingText.Tag; } }));
                     }
                 }
@@ -1103,20 +1103,20 @@ namespace MonoEmu {
         private void gameClick(object sender, MouseEventArgs e) {
 
             if (e.Button == MouseButtons.Right) {
-                gamePanel txt = (gamePanel)sender;
+                gamePanel game = (gamePanel)sender;
                 if (selectedGameMenu == null) {
-                    createRightClickMenu(txt, MainPanel.PointToClient(Cursor.Position));
+                    createRightClickMenu(game, MainPanel.PointToClient(Cursor.Position));
                 }
                 else {
-                    createRightClickMenu(txt, MainPanel.PointToClient(Cursor.Position));
+                    createRightClickMenu(game, MainPanel.PointToClient(Cursor.Position));
                 }
-                gameClick(txt, new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+                gameClick(game, new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
             }
             else if (e.Button == MouseButtons.Left) {
                 if (sender is gamePanel) {
-                    gamePanel z = (gamePanel)sender;
+                    gamePanel game = (gamePanel)sender;
                     if (selectedGame == null) {
-                        selectedGame = z;
+                        selectedGame = game;
                         if (selectedGame.BackColor != System.Drawing.Color.FromArgb(70, 129, 137)) {
                             selectedGame.Tag = selectedGame.BackColor;
                             selectedGame.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
@@ -1125,14 +1125,14 @@ namespace MonoEmu {
                     }
 
                     else {
-                        if (selectedGame == z) {
+                        if (selectedGame == game) {
                             Debug.WriteLine("Boot");
 
                         }
                         else {
                             selectedGame.BackColor = (Color)selectedGame.Tag;
                             Debug.WriteLine(selectedGame.Name);
-                            selectedGame = z;
+                            selectedGame = game;
                             Debug.WriteLine(selectedGame.Name);
                             selectedGame.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
                         }
@@ -1215,10 +1215,10 @@ namespace MonoEmu {
 
         private void addGameIcon(object sender, EventArgs e) {
             if (sender is gamePanel) {
-                gamePanel z = (gamePanel)sender;
+                gamePanel game = (gamePanel)sender;
 
-                if ((string)z.gameImage.Tag != "noImg") {
-                    removeLineFromSettings((string)z.gameImage.Tag, "GameImages");
+                if ((string)game.gameImage.Tag != "noImg") {
+                    removeLineFromSettings((string)game.gameImage.Tag, "GameImages");
                 }
 
 
@@ -1228,8 +1228,8 @@ namespace MonoEmu {
 
                 if (result == DialogResult.OK) {
 
-                    string pathLine2 = Path.Combine(z.gameFileDirectory, z.gameFileName) + "|" + openDialog.FileName;
-                    writeToSettingsFile(pathLine2, "ViewOptions", "GameImages");
+                    string gameImageLine = Path.Combine(game.gameFileDirectory, game.gameFileName) + "|" + openDialog.FileName;
+                    writeToSettingsFile(gameImageLine, "ViewOptions", "GameImages");
                     checkForGameImages();
                 }
             }
@@ -1237,12 +1237,12 @@ namespace MonoEmu {
 
         private void viewFileLocation(object sender, EventArgs e) {
             if (sender is gamePanel) {
-                gamePanel z = (gamePanel)sender;
+                gamePanel game = (gamePanel)sender;
 
                 ProcessStartInfo procStartInfo = new ProcessStartInfo {
                     UseShellExecute = false,
                     FileName = "explorer.exe",
-                    Arguments = "\"" + z.gameFileDirectory + "\""
+                    Arguments = "\"" + game.gameFileDirectory + "\""
                 };
 
                 Process proc = Process.Start(procStartInfo);
@@ -1270,12 +1270,12 @@ namespace MonoEmu {
             gameFileCount = 0;
             vertPos = 0;
 
-            string[] gFetch = fetchFromSettingsFile("GamePaths", "EmulatorPaths");
-            string[] noViewOptions = fetchFromSettingsFile("HiddenGames", "GameImages");
+            string[] gamePaths = fetchFromSettingsFile("GamePaths", "EmulatorPaths");
+            string[] hiddenGames = fetchFromSettingsFile("HiddenGames", "GameImages");
 
-            if (noViewOptions.Length == 1) {
+            if (hiddenGames.Length == 1) {
                 Debug.WriteLine("no games to hide");
-                noViewOptions = null;
+                hiddenGames = null;
             }
             
 
@@ -1289,10 +1289,10 @@ namespace MonoEmu {
                 checkToolstripValidity();
             }
 
-            if (gFetch.Length != 0) {
-                foreach (string gamePath in gFetch) {
+            if (gamePaths.Length != 0) {
+                foreach (string gamePath in gamePaths) {
                     if (gamePath != "") {
-                        loadFilesFromDirectories(gamePath, null, noViewOptions);
+                        loadFilesFromDirectories(gamePath, null, hiddenGames);
                     }
                 }
             }
@@ -1331,21 +1331,21 @@ namespace MonoEmu {
 
         private void hoverGame(object sender, EventArgs e) {
             if (sender is gamePanel) {
-                gamePanel z = (gamePanel)sender;
+                gamePanel game = (gamePanel)sender;
 
-                if (selectedGameMenu != null && z != selectedGame) {
+                if (selectedGameMenu != null && game != selectedGame) {
                     selectedGameMenu.Dispose();
                     selectedGameMenu = null;
                 }
 
-                if (z.BackColor == System.Drawing.Color.FromArgb(70, 129, 137) && z.Tag != null && z != selectedGame) {
-                    z.BackColor = (Color)z.Tag;
-                    z.Tag = null;
+                if (game.BackColor == System.Drawing.Color.FromArgb(70, 129, 137) && game.Tag != null && game != selectedGame) {
+                    game.BackColor = (Color)game.Tag;
+                    game.Tag = null;
                 }
                 else {
-                    if (z != selectedGame) {
-                        z.Tag = z.BackColor;
-                        z.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
+                    if (game != selectedGame) {
+                        game.Tag = game.BackColor;
+                        game.BackColor = System.Drawing.Color.FromArgb(70, 129, 137);
                     }
                 }
             }
@@ -1487,23 +1487,23 @@ namespace MonoEmu {
             foreach (Control curControl in gChildren) {
 
                 if (curControl is gamePanel) {
-                    gamePanel gN = (gamePanel)curControl;
+                    gamePanel game = (gamePanel)curControl;
                     if (displayGameExtensions == false) {
-                        if (gN.typeOfGame == GameType.PS3) {
-                            gN.displayText.Text = getPS3GameName(gN.gameFileDirectory, gN.ps3Loc);
+                        if (game.typeOfGame == GameType.PS3) {
+                            game.displayText.Text = getPS3GameName(game.gameFileDirectory, game.ps3Loc);
                         }
                         else {
-                            gN.displayText.Text = gN.gameNameExtensionless;
+                            game.displayText.Text = game.gameNameExtensionless;
                         }
                     }
 
                     else {
 
-                        if (gN.typeOfGame == GameType.PS3) {
-                            gN.displayText.Text = getPS3GameName(gN.gameFileDirectory, gN.ps3Loc);
+                        if (game.typeOfGame == GameType.PS3) {
+                            game.displayText.Text = getPS3GameName(game.gameFileDirectory, game.ps3Loc);
                         }
                         else {
-                            gN.displayText.Text = gN.gameFileName;
+                            game.displayText.Text = game.gameFileName;
                         }
                     }
                 }
